@@ -19,7 +19,7 @@ namespace Agilent.SignalStudio.EmergingComms.Tests
       {
         System.IO.File.WriteAllText(file, "");
       }
-      var info = new System.Diagnostics.ProcessStartInfo("mono", typeof(AppMain).Assembly.Location) { UseShellExecute = false };
+      System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("mono", typeof(AppMain).Assembly.Location) { UseShellExecute = false };
       info.EnvironmentVariables["TMPDIR"] = dir;
       using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(info))
       {
