@@ -34,7 +34,16 @@ namespace Agilent.SignalStudio.EmergingComms
 				string[] tempFileList = System.IO.Directory.GetFiles(tempPath, "*" + Component.SwapperFileNameGenerator._exportIdString + "*");
 				foreach (string file in tempFileList)
 				{
-					System.IO.File.Delete(file);
+					try
+					{
+						System.IO.File.Delete(file);
+					}
+					catch (System.IO.IOException)
+					{
+					}
+					catch (System.UnauthorizedAccessException)
+					{
+					}
 				}
 			}
 			// Execute application.
