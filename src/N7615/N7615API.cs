@@ -1,7 +1,7 @@
 namespace Agilent.SignalStudio.EmergingComms.N7615
 {
   /// <summary>
-  /// The program's entry to its application and main window.
+  /// Stand-in for the application: opens a bare main window.
   /// </summary>
   public class N7615API
   {
